@@ -694,6 +694,7 @@ namespace WeatherService
 			this.Name = "MainForm";
 			this.Text = "@Melsalin.Net WeatherMon";
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.Resize += new System.EventHandler(this.MainForm_Resize);
 			this.menuStrip1.ResumeLayout(false);
 			this.menuStrip1.PerformLayout();
 			this.contextMenuStripSystray.ResumeLayout(false);
