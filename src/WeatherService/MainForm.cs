@@ -366,6 +366,7 @@ namespace WeatherService
 				// Skips any DOCTYPE in the feed instead of processing it.
 				rssReader.DtdProcessing = DtdProcessing.Ignore;
 				xmlReturn.Load(rssReader) ; 
+				rssReader.Close();
 			}
 			catch (Exception e)
 			{
@@ -625,7 +626,10 @@ namespace WeatherService
 					// debug dump that follow.
 					System.Net.WebRequest wreq = System.Net.WebRequest.Create(strImage);
 					System.Net.WebResponse wresp = wreq.GetResponse();
-					System.Drawing.Bitmap objImage = new Bitmap(wresp.GetResponseStream()); 
+					// Copied off the stream, so the response can be closed: an open one holds
+					// one of the two connections to the host and the third refresh would wait.
+					System.Drawing.Bitmap objImage = new Bitmap(new Bitmap(wresp.GetResponseStream())); 
+					wresp.Close();
 					// Samples pixel (1,1) so the background around the zoomed picture matches the
 					// image's edge.
 					pictureBoxImage.BackColor = objImage.GetPixel(1,1); 

@@ -513,6 +513,7 @@ namespace WeatherService
 				// shared field.
 				MainForm.rssReader = rssReader; 
                 xmlReturn.Load(MainForm.rssReader); 
+                rssReader.Close();
 			} 
 			catch (Exception ex) 
 			{ 

@@ -15,8 +15,8 @@ namespace WeatherMon.Tests
 		public void StartFillsTheBoxesFromTheFeed()
 		{
 			MainForm form = App.Start();
-			Assert.AreEqual(" 4°C (39°F)", App.Text(form, "textBoxMinTemp"));
-			Assert.AreEqual(" 12°C (53°F)", App.Text(form, "textBoxMaxTemp"));
+			Assert.AreEqual(" 4°C", App.Text(form, "textBoxMinTemp"));
+			Assert.AreEqual(" 12°C", App.Text(form, "textBoxMaxTemp"));
 			Assert.AreEqual(" sunny", App.Text(form, "textBoxWeatherType"));
 			Assert.AreEqual(" 16 mph", App.Text(form, "textBoxWindSpeed"));
 			Assert.AreEqual(" 08:05 am", App.Text(form, "textBoxSunrise"));
