@@ -89,6 +89,8 @@ namespace WeatherMon.Tests
 			foreach (string f in new string[] { "config.xml", "channels.xml" })
 				File.Copy(Path.Combine(Root, "src/WeatherMon/" + f), Path.Combine(Dir, f));
 			Environment.CurrentDirectory = Dir;
+			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Dir, "events"));
+			Environment.SetEnvironmentVariable("XDG_OPEN_LOG", Path.Combine(Dir, "opened.log"));
 		}
 
 		/// <summary>Starts MainForm as Program.Main does, with the settings a new process has.</summary>
@@ -106,6 +108,31 @@ namespace WeatherMon.Tests
 			form.Show();
 			Application.DoEvents();
 			return form;
+		}
+
+		/// <summary>Writes a copy of a stub feed into Dir and returns its path.</summary>
+		public static string Feed(string name)
+		{
+			string path = Path.Combine(Dir, "feed.xml");
+			File.Copy(Path.Combine(Root, "stubs/feed/" + name), path, true);
+			return path;
+		}
+
+		/// <summary>Writes config.xml into Dir, the shipped one with one element's value changed.</summary>
+		public static void Configure(string element, string value)
+		{
+			string path = Path.Combine(Dir, "config.xml");
+			File.WriteAllText(path, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(path),
+				"(<" + element + " [^>]*>)[^<]*", "${1}" + value));
+		}
+
+		/// <summary>Waits for the addresses that the stub xdg-open recorded.</summary>
+		public static string Opened(int count)
+		{
+			string path = Path.Combine(Dir, "opened.log");
+			for (int i = 0; i < 100 && (!File.Exists(path) || File.ReadAllLines(path).Length < count); i++)
+				System.Threading.Thread.Sleep(50);
+			return File.Exists(path) ? File.ReadAllText(path) : "";
 		}
 
 		public static T Get<T>(object o, string name)
