@@ -118,10 +118,10 @@ namespace WeatherMon.Tests
 			return path;
 		}
 
-		/// <summary>Writes config.xml into Dir, the shipped one with one element's value changed.</summary>
-		public static void Configure(string element, string value)
+		/// <summary>Changes one element's value in a config file in Dir.</summary>
+		public static void Configure(string element, string value, string file = "config.xml")
 		{
-			string path = Path.Combine(Dir, "config.xml");
+			string path = Path.Combine(Dir, file);
 			File.WriteAllText(path, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(path),
 				"(<" + element + " [^>]*>)[^<]*", "${1}" + value));
 		}
