@@ -8,7 +8,9 @@ trap 'kill $server 2>/dev/null || true' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8765) 2>/dev/null && break; sleep 0.1; done
 export PATH="$PWD/stubs:$PATH" MONO_IOMAP=all
 status=0
-xvfb-run -a nunit-console -nologo -result=tests/TestResult.xml tests/WeatherMon.Tests/bin/Debug/WeatherMon.Tests.exe || status=$?
+# openbox is the window manager that minimizes the window (and so hides it to the tray).
+xvfb-run -a sh -c 'openbox >/dev/null 2>&1 & sleep 1; nunit-console -nologo -result=tests/TestResult.xml "$1"' sh \
+	tests/WeatherMon.Tests/bin/Debug/WeatherMon.Tests.exe || status=$?
 grep -o '<test-results [^>]*>' tests/TestResult.xml | sed -E 's/.* total="([0-9]+)" errors="([0-9]+)" failures="([0-9]+)".*/\1 \2 \3/' |
 	{ read total errors failures; echo "$((total - errors - failures)) passed, $((errors + failures)) failed"; }
 exit $status

@@ -90,7 +90,6 @@ namespace WeatherMon.Tests
 				File.Copy(Path.Combine(Root, "src/WeatherMon/" + f), Path.Combine(Dir, f));
 			Environment.CurrentDirectory = Dir;
 			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Dir, "events"));
-			Environment.SetEnvironmentVariable("XDG_OPEN_LOG", Path.Combine(Dir, "opened.log"));
 		}
 
 		/// <summary>Starts MainForm as Program.Main does, with the settings a new process has.</summary>
@@ -124,15 +123,6 @@ namespace WeatherMon.Tests
 			string path = Path.Combine(Dir, file);
 			File.WriteAllText(path, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(path),
 				"(<" + element + " [^>]*>)[^<]*", "${1}" + value));
-		}
-
-		/// <summary>Waits for the addresses that the stub xdg-open recorded.</summary>
-		public static string Opened(int count)
-		{
-			string path = Path.Combine(Dir, "opened.log");
-			for (int i = 0; i < 100 && (!File.Exists(path) || File.ReadAllLines(path).Length < count); i++)
-				System.Threading.Thread.Sleep(50);
-			return File.Exists(path) ? File.ReadAllText(path) : "";
 		}
 
 		public static T Get<T>(object o, string name)

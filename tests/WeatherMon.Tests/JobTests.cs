@@ -21,6 +21,13 @@ namespace WeatherMon.Tests
 
 		void Click(string name) { App.Get<ToolStripItem>(form, name).PerformClick(); }
 
+		// The window manager minimizes and restores the window after the call returns.
+		void WaitVisible(bool visible)
+		{
+			for (int i = 0; i < 40 && form.Visible != visible; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+			Assert.AreEqual(visible, form.Visible);
+		}
+
 		[Test]
 		public void EveryUpdateEntryShowsTheChangedFeed()
 		{
@@ -141,6 +148,89 @@ namespace WeatherMon.Tests
 			StringAssert.Contains("debug: 2", App.Run("-debug"));
 			foreach (string dump in new string[] { "_debug_read_config.xml", "_debug_get_rss.xml", "_debug_populate_gui.xml" })
 				Assert.IsTrue(File.Exists(dump), dump);
+		}
+
+		[Test]
+		public void EventLogHoldsStartConfigUpdateAndShutdown()
+		{
+			form = App.Start();
+			Click("exitToolStripMenuItem");
+			string log = "";
+			foreach (string f in Directory.GetFiles(Path.Combine(App.Dir, "events/WeatherMon"))) log += File.ReadAllText(f);
+			foreach (string entry in new string[] { "has started successfully", "config.xml loaded", "Min/Max Temp:  4°C/ 12°C", "shutting down" })
+				StringAssert.Contains(entry, log);
+		}
+
+		[Test]
+		public void TimerTickRefreshesTheFeed()
+		{
+			App.Configure("rssurl", App.Feed("feed.xml"));
+			App.Configure("updfreq", "1");
+			form = App.Start();
+			Assert.IsTrue(MainForm.Clock.Enabled);
+			Assert.AreEqual(60000, MainForm.Clock.Interval);
+			App.Feed("feed2.xml");
+			App.Call(MainForm.Clock, "OnTick", EventArgs.Empty);
+			Assert.AreEqual(" heavy snow", App.Text(form, "textBoxWeatherType"));
+		}
+
+		[Test]
+		public void TrayTogglesRestoresAndDoneHides()
+		{
+			form = App.Start();
+			Dialogs.Reply = DialogResult.No;
+			App.Get<Button>(form, "buttonDone").PerformClick();
+			Assert.IsTrue(form.Visible);
+			Dialogs.Reply = DialogResult.Yes;
+			App.Get<Button>(form, "buttonDone").PerformClick();
+			Assert.AreEqual("Background WeatherMon: Minimize to system tray?", Dialogs.Seen[1]);
+			Assert.IsFalse(form.Visible);
+			Click("toolStripMenuItem2");
+			WaitVisible(true);
+			App.Call(form, "notifyIconWeatherMon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+			WaitVisible(false);
+			Assert.AreEqual(FormWindowState.Minimized, form.WindowState);
+		}
+
+		[Test]
+		public void LinkRedirectsShortLinksAndRefusesOtherSchemes()
+		{
+			// Mono 6.8's Process.Start(url) throws before it reaches xdg-open, so only the messages
+			// of the branches are seen here.
+			form = App.Start();
+			LinkLabel link = App.Get<LinkLabel>(form, "linkLabelHyperlink");
+			form.dsWeatherData.Tables["ChannelInfo"].Rows[0]["w_link"] = "http://a.b/";
+			App.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+			Assert.AreEqual("Redirect: Redirecting to the main weather page", Dialogs.Seen[0]);
+			Dialogs.Seen.Clear();
+			form.dsWeatherData.Tables["ChannelInfo"].Rows[0]["w_link"] = "file:///etc/passwd/forecast";
+			App.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+			CollectionAssert.AreEqual(new string[] { "Config error: Invalid URL specifed in configuration" }, Dialogs.Seen);
+		}
+
+		[Test]
+		public void MessagesAndEveryCloseAsk()
+		{
+			form = App.Start();
+			Key(Keys.F1);
+			StringAssert.StartsWith("WeatherMon Help: ", Dialogs.Seen[0]);
+			App.Call(App.Get<Label>(form, "labelToday"), "OnClick", EventArgs.Empty);
+			StringAssert.StartsWith("Current Time: Today is ", Dialogs.Seen[1]);
+			App.Call(App.Get<Label>(form, "labelForecastDays"), "OnClick", EventArgs.Empty);
+			StringAssert.StartsWith("Days in Forecast: There are 3 days", Dialogs.Seen[2]);
+			Dialogs.Reply = DialogResult.No;
+			Key(Keys.F12);
+			Assert.IsFalse(form.IsDisposed);
+			form.Dispose();
+			foreach (string close in new string[] { "buttonCancel", "exitToolStripMenuItem", "toolStripMenuItem1", "F12" })
+			{
+				form = App.Start();
+				if (close == "F12") Key(Keys.F12);
+				else if (close == "buttonCancel") App.Get<Button>(form, close).PerformClick();
+				else Click(close);
+				Assert.AreEqual("Close Weather Service: Are you sure you want to close the Weather Service?", Dialogs.Seen[0], close);
+				Assert.IsTrue(form.IsDisposed, close);
+			}
 		}
 	}
 }
