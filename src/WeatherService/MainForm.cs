@@ -176,6 +176,7 @@ namespace WeatherService
 		{
 			//evaluate any command parameters
 			String[] parameters = Environment.GetCommandLineArgs();
+			bool bShowForecast = false;
 			// Environment.GetCommandLineArgs includes the program path as its first element; it,
 			// like any unknown switch, falls to the default branch.
 			foreach (String parameter in parameters)
@@ -205,11 +206,10 @@ namespace WeatherService
 						// value is exactly one character long.
 						intDebugMode = 2;
 						break;
-					// Opens the other window before this form's controls exist and leaves this
-					// form minimized.
+					// Leaves this form minimized; the other window opens once the config has
+					// set the feed URL.
 					case "-forecast":
-						Form frmFullOverview = new OverView();
-						frmFullOverview.Show();
+						bShowForecast = true;
 						this.WindowState = FormWindowState.Minimized;
 						break;
 					case "-about":
@@ -267,6 +267,12 @@ namespace WeatherService
 			}
 			//Load config
 			loadConfig(strConfFName);
+
+			if (bShowForecast)
+			{
+				Form frmFullOverview = new OverView();
+				frmFullOverview.Show();
+			}
 
 			//Start the app!
 			RefreshRSS();

@@ -143,7 +143,9 @@ namespace WeatherMon.Tests
 			StringAssert.Contains("url: http://127.0.0.1:8765/feed2.xml", App.Run("-config=other.xml"));
 			StringAssert.Contains("box: Arguments: \r\nCommand line syntaxes:".Replace("\r\n", Environment.NewLine), App.Run("-help"));
 			StringAssert.Contains("form: MainForm visible=False", App.Run("-hide"));
-			StringAssert.Contains("form: OverView visible=True", App.Run("-forecast"));
+			string forecast = App.Run("-forecast");
+			StringAssert.Contains("form: OverView visible=True", forecast);
+			StringAssert.DoesNotContain("RSS Error", forecast);
 			App.Configure("debug", "none");
 			StringAssert.Contains("debug: 2", App.Run("-debug"));
 			foreach (string dump in new string[] { "_debug_read_config.xml", "_debug_get_rss.xml", "_debug_populate_gui.xml" })
