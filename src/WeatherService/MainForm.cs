@@ -268,11 +268,7 @@ namespace WeatherService
 			//Load config
 			loadConfig(strConfFName);
 
-			if (bShowForecast)
-			{
-				Form frmFullOverview = new OverView();
-				frmFullOverview.Show();
-			}
+			if (bShowForecast) { buttonOverView_Click(this, new EventArgs()); }
 
 			//Start the app!
 			RefreshRSS();
