@@ -372,6 +372,7 @@ namespace WeatherService
 
 		public void ApplyConfig()
 		{
+			MainForm.strConfFName = textBoxConfFile.Text;
 			string strRSSURL = textBoxRSSURL.Text;
 			string striDebug = comboBoxiDebug.Text;
 			string strbOnTop = comboBoxAlwaysOnTop.Text;
@@ -531,6 +532,7 @@ namespace WeatherService
 			this.Cursor = Cursors.WaitCursor;
 			Form frmBrowse = new Channel();
 			DialogResult res = frmBrowse.ShowDialog();
+			frmBrowse.Dispose();
 			if (res == DialogResult.OK)
 			{
 				// Confirming without a chosen address leaves the current text untouched.

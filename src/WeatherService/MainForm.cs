@@ -242,7 +242,7 @@ namespace WeatherService
 						}
 						catch (Exception ex)
 						{
-							if (intDebugMode > 0) { MessageBox.Show("Error in syntax: ex.ToString()","Syntax error",MessageBoxButtons.OK, MessageBoxIcon.Error); }
+							if (intDebugMode > 0) { MessageBox.Show("Error in syntax: "+ex.ToString(),"Syntax error",MessageBoxButtons.OK, MessageBoxIcon.Error); }
 						}
 						break;
 				}
@@ -1127,6 +1127,10 @@ namespace WeatherService
 			{
 				if (intDebugMode > 0) { MessageBox.Show("Error writing to event log","Log error",MessageBoxButtons.OK, MessageBoxIcon.Error); }
 				return false;
+			}
+			finally
+			{
+				eventLog1.Dispose();
 			}
 		}
 

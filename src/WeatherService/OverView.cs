@@ -667,7 +667,7 @@ namespace WeatherService
 				 
 				//Populate text fields with weather info for length of text item specified 
 				string strWorking = dsPopulate.Tables["RssItems"].Rows[iDate]["w_title"].ToString(); 
-				strWorking.Replace("&#xB0;", "°"); 
+				strWorking = strWorking.Replace("&#xB0;", "°"); 
 				// Colons split as well as commas, so labels and values take alternate slots; e.g.
 				// "Monday: sunny, Max Temp: 20, Min Temp: 10" gives [0] "Monday", [1] " sunny",
 				// [3] " 20", [5] " 10".
@@ -685,7 +685,7 @@ namespace WeatherService
 				textBoxWeatherType.Text = strType; 
 				 
 				string strDesc = dsPopulate.Tables["RssItems"].Rows[iDate]["w_description"].ToString(); 
-				strDesc.Replace("&#xB0;", "°"); 
+				strDesc = strDesc.Replace("&#xB0;", "°"); 
 				string[] strDesc1 = strDesc.Split(new Char [] {',',':'}); 
 				string strWindDir = strDesc1[5]; 
 				textBoxWindDirection.Text = strWindDir; 
