@@ -61,7 +61,7 @@ namespace WeatherService
 			this.textBoxLat = new System.Windows.Forms.TextBox();
 			this.textBoxLong = new System.Windows.Forms.TextBox();
 			this.labelLatLong = new System.Windows.Forms.Label();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelViewOnline = new System.Windows.Forms.Label();
 			this.linkLabelHyperlink = new System.Windows.Forms.LinkLabel();
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.mainToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -74,19 +74,19 @@ namespace WeatherService
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.infoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.aboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.visitMelsalinNetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.supportForumToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.labelForecastDays = new System.Windows.Forms.Label();
 			this.notifyIconWeatherMon = new System.Windows.Forms.NotifyIcon(this.components);
 			this.contextMenuStripSystray = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemSystrayVisit = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemSystrayRestore = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemSystrayUpdate = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolStripMenuItemSystrayExit = new System.Windows.Forms.ToolStripMenuItem();
 			this.pictureBoxImage = new System.Windows.Forms.PictureBox();
 			this.labelImage = new System.Windows.Forms.Label();
 			this.timerLoop = new System.Windows.Forms.Timer(this.components);
@@ -403,15 +403,15 @@ namespace WeatherService
 			this.labelLatLong.Text = "Lat-/Longitude";
 			this.labelLatLong.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mainForm_KeyDown);
 			// 
-			// label1
+			// labelViewOnline
 			// 
-			this.label1.AutoSize = true;
-			this.label1.Location = new System.Drawing.Point(4, 248);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(63, 13);
-			this.label1.TabIndex = 0;
-			this.label1.Text = "View Online";
-			this.label1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mainForm_KeyDown);
+			this.labelViewOnline.AutoSize = true;
+			this.labelViewOnline.Location = new System.Drawing.Point(4, 248);
+			this.labelViewOnline.Name = "labelViewOnline";
+			this.labelViewOnline.Size = new System.Drawing.Size(63, 13);
+			this.labelViewOnline.TabIndex = 0;
+			this.labelViewOnline.Text = "View Online";
+			this.labelViewOnline.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mainForm_KeyDown);
 			// 
 			// linkLabelHyperlink
 			// 
@@ -484,7 +484,7 @@ namespace WeatherService
 			this.toolStripMenuItemLoad.Name = "toolStripMenuItemLoad";
 			this.toolStripMenuItemLoad.Size = new System.Drawing.Size(150, 22);
 			this.toolStripMenuItemLoad.Text = "Load Config";
-			this.toolStripMenuItemLoad.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.toolStripMenuItemLoad.Click += new System.EventHandler(this.toolStripMenuItemLoad_Click);
 			// 
 			// toolStripMenuItemSave
 			// 
@@ -508,8 +508,8 @@ namespace WeatherService
 			// infoToolStripMenuItem
 			// 
 			this.infoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem,
             this.aboutToolStripMenuItem,
-            this.aboutToolStripMenuItem1,
             this.toolStripSeparator2,
             this.visitMelsalinNetToolStripMenuItem,
             this.supportForumToolStripMenuItem});
@@ -517,19 +517,19 @@ namespace WeatherService
 			this.infoToolStripMenuItem.Size = new System.Drawing.Size(39, 20);
 			this.infoToolStripMenuItem.Text = "Info";
 			// 
+			// helpToolStripMenuItem
+			// 
+			this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+			this.helpToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
+			this.helpToolStripMenuItem.Text = "Help";
+			this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
+			// 
 			// aboutToolStripMenuItem
 			// 
 			this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
 			this.aboutToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
-			this.aboutToolStripMenuItem.Text = "Help";
-			this.aboutToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
-			// 
-			// aboutToolStripMenuItem1
-			// 
-			this.aboutToolStripMenuItem1.Name = "aboutToolStripMenuItem1";
-			this.aboutToolStripMenuItem1.Size = new System.Drawing.Size(156, 22);
-			this.aboutToolStripMenuItem1.Text = "About";
-			this.aboutToolStripMenuItem1.Click += new System.EventHandler(this.aboutToolStripMenuItem1_Click);
+			this.aboutToolStripMenuItem.Text = "About";
+			this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator2
 			// 
@@ -574,46 +574,46 @@ namespace WeatherService
 			// contextMenuStripSystray
 			// 
 			this.contextMenuStripSystray.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem3,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem4,
+            this.toolStripMenuItemSystrayVisit,
+            this.toolStripMenuItemSystrayRestore,
+            this.toolStripMenuItemSystrayUpdate,
             this.toolStripSeparator4,
-            this.toolStripMenuItem1});
+            this.toolStripMenuItemSystrayExit});
 			this.contextMenuStripSystray.Name = "contextMenuStripSystray";
 			this.contextMenuStripSystray.Size = new System.Drawing.Size(153, 120);
 			// 
-			// toolStripMenuItem3
+			// toolStripMenuItemSystrayVisit
 			// 
-			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-			this.toolStripMenuItem3.Size = new System.Drawing.Size(152, 22);
-			this.toolStripMenuItem3.Text = "Visit @Melsalin.Net";
-			this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+			this.toolStripMenuItemSystrayVisit.Name = "toolStripMenuItemSystrayVisit";
+			this.toolStripMenuItemSystrayVisit.Size = new System.Drawing.Size(152, 22);
+			this.toolStripMenuItemSystrayVisit.Text = "Visit @Melsalin.Net";
+			this.toolStripMenuItemSystrayVisit.Click += new System.EventHandler(this.toolStripMenuItemSystrayVisit_Click);
 			// 
-			// toolStripMenuItem2
+			// toolStripMenuItemSystrayRestore
 			// 
-			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Size = new System.Drawing.Size(152, 22);
-			this.toolStripMenuItem2.Text = "Restore";
-			this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+			this.toolStripMenuItemSystrayRestore.Name = "toolStripMenuItemSystrayRestore";
+			this.toolStripMenuItemSystrayRestore.Size = new System.Drawing.Size(152, 22);
+			this.toolStripMenuItemSystrayRestore.Text = "Restore";
+			this.toolStripMenuItemSystrayRestore.Click += new System.EventHandler(this.toolStripMenuItemSystrayRestore_Click);
 			// 
-			// toolStripMenuItem4
+			// toolStripMenuItemSystrayUpdate
 			// 
-			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-			this.toolStripMenuItem4.Size = new System.Drawing.Size(152, 22);
-			this.toolStripMenuItem4.Text = "Update";
-			this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+			this.toolStripMenuItemSystrayUpdate.Name = "toolStripMenuItemSystrayUpdate";
+			this.toolStripMenuItemSystrayUpdate.Size = new System.Drawing.Size(152, 22);
+			this.toolStripMenuItemSystrayUpdate.Text = "Update";
+			this.toolStripMenuItemSystrayUpdate.Click += new System.EventHandler(this.toolStripMenuItemSystrayUpdate_Click);
 			// 
 			// toolStripSeparator4
 			// 
 			this.toolStripSeparator4.Name = "toolStripSeparator4";
 			this.toolStripSeparator4.Size = new System.Drawing.Size(149, 6);
 			// 
-			// toolStripMenuItem1
+			// toolStripMenuItemSystrayExit
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(152, 22);
-			this.toolStripMenuItem1.Text = "Exit";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
+			this.toolStripMenuItemSystrayExit.Name = "toolStripMenuItemSystrayExit";
+			this.toolStripMenuItemSystrayExit.Size = new System.Drawing.Size(152, 22);
+			this.toolStripMenuItemSystrayExit.Text = "Exit";
+			this.toolStripMenuItemSystrayExit.Click += new System.EventHandler(this.toolStripMenuItemSystrayExit_Click);
 			// 
 			// pictureBoxImage
 			// 
@@ -653,7 +653,7 @@ namespace WeatherService
 			this.Controls.Add(this.pictureBoxImage);
 			this.Controls.Add(this.labelForecastDays);
 			this.Controls.Add(this.linkLabelHyperlink);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.labelViewOnline);
 			this.Controls.Add(this.labelLatLong);
 			this.Controls.Add(this.textBoxLong);
 			this.Controls.Add(this.textBoxLat);

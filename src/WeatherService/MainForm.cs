@@ -44,18 +44,18 @@ namespace WeatherService
 		private System.Windows.Forms.TextBox textBoxLat;
 		private System.Windows.Forms.TextBox textBoxLong;
 		private System.Windows.Forms.Label labelLatLong;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label labelViewOnline;
 		private System.Windows.Forms.LinkLabel linkLabelHyperlink;
 		private System.Windows.Forms.MenuStrip menuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem mainToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem infoToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem updateToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem fullOverviewToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem preferencesToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem visitMelsalinNetToolStripMenuItem;
 		private System.Windows.Forms.Label labelForecastDays;
@@ -65,11 +65,11 @@ namespace WeatherService
 		private System.Windows.Forms.ToolStripMenuItem supportForumToolStripMenuItem;
 		private System.Windows.Forms.NotifyIcon notifyIconWeatherMon;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripSystray;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSystrayExit;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSystrayRestore;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSystrayVisit;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSystrayUpdate;
 		private System.Windows.Forms.PictureBox pictureBoxImage;
 		private System.Windows.Forms.Label labelImage;
 		private System.Windows.Forms.Timer timerLoop;
@@ -1321,7 +1321,7 @@ namespace WeatherService
 					helpToolStripMenuItem_Click(this, new EventArgs());
 					break;
 				case System.Windows.Forms.Keys.F2:
-					aboutToolStripMenuItem1_Click(this, new EventArgs());
+					aboutToolStripMenuItem_Click(this, new EventArgs());
 					break;
 				case System.Windows.Forms.Keys.F3:
 					preferencesToolStripMenuItem_Click(this, new EventArgs());
@@ -1349,7 +1349,7 @@ namespace WeatherService
 			}
 		}
 
-		private void aboutToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void aboutToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			Form frmAbout = new AboutBox();
 			frmAbout.Show();
@@ -1385,7 +1385,7 @@ namespace WeatherService
 		/// Wired to the Load Config menu entry. The chosen file becomes strConfFName and its
 		/// settings apply at once; a new RSS URL is used from the next refresh on.
 		/// </summary>
-		private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void toolStripMenuItemLoad_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog fdlg = new OpenFileDialog();
     
@@ -1462,12 +1462,12 @@ namespace WeatherService
 			}
 		}
 
-		private void toolStripMenuItem3_Click(object sender, System.EventArgs e)
+		private void toolStripMenuItemSystrayVisit_Click(object sender, System.EventArgs e)
 		{
 			visitMelsalinNetToolStripMenuItem_Click(this, new EventArgs());
 		}
 
-		private void toolStripMenuItem2_Click(object sender, System.EventArgs e)
+		private void toolStripMenuItemSystrayRestore_Click(object sender, System.EventArgs e)
 		{
 			this.Show();
 			WindowState = FormWindowState.Normal;
@@ -1477,7 +1477,7 @@ namespace WeatherService
 		/// Exit entry of the tray menu; same confirmation and event 4 shutdown entry as the other
 		/// Exit paths.
 		/// </summary>
-		private void toolStripMenuItem1_Click_1(object sender, System.EventArgs e)
+		private void toolStripMenuItemSystrayExit_Click(object sender, System.EventArgs e)
 		{
 			DialogResult msgBoxResult = MessageBox.Show("Are you sure you want to close the Weather Service?","Close Weather Service",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 			
@@ -1504,7 +1504,7 @@ namespace WeatherService
 			}		
 		}
 
-		private void toolStripMenuItem4_Click(object sender, System.EventArgs e)
+		private void toolStripMenuItemSystrayUpdate_Click(object sender, System.EventArgs e)
 		{
 			RefreshRSS();
 		}

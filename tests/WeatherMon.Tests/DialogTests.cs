@@ -17,7 +17,7 @@ namespace WeatherMon.Tests
 		public void AboutShowsTheVersionAndOkClosesIt()
 		{
 			MainForm form = App.Start();
-			App.Get<ToolStripMenuItem>(form, "aboutToolStripMenuItem1").PerformClick();
+			App.Get<ToolStripMenuItem>(form, "aboutToolStripMenuItem").PerformClick();
 			AboutBox about = App.Open<AboutBox>();
 			Assert.AreEqual("Version 1.0.0.0", App.Text(about, "labelVersion"));
 			App.Get<Button>(about, "buttonOK").PerformClick();

@@ -42,7 +42,7 @@ namespace WeatherMon.Tests
 			Click("updateToolStripMenuItem");
 			Assert.AreEqual(" -5°C", App.Text(form, "textBoxMinTemp"));
 			App.Feed("feed.xml");
-			Click("toolStripMenuItem4");
+			Click("toolStripMenuItemSystrayUpdate");
 			Assert.AreEqual(" 4°C", App.Text(form, "textBoxMinTemp"));
 		}
 
@@ -187,7 +187,7 @@ namespace WeatherMon.Tests
 			App.Get<Button>(form, "buttonDone").PerformClick();
 			Assert.AreEqual("Background WeatherMon: Minimize to system tray?", Dialogs.Seen[1]);
 			Assert.IsFalse(form.Visible);
-			Click("toolStripMenuItem2");
+			Click("toolStripMenuItemSystrayRestore");
 			WaitVisible(true);
 			App.Call(form, "notifyIconWeatherMon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
 			WaitVisible(false);
@@ -224,7 +224,7 @@ namespace WeatherMon.Tests
 			Key(Keys.F12);
 			Assert.IsFalse(form.IsDisposed);
 			form.Dispose();
-			foreach (string close in new string[] { "buttonCancel", "exitToolStripMenuItem", "toolStripMenuItem1", "F12" })
+			foreach (string close in new string[] { "buttonCancel", "exitToolStripMenuItem", "toolStripMenuItemSystrayExit", "F12" })
 			{
 				form = App.Start();
 				if (close == "F12") Key(Keys.F12);
