@@ -17,7 +17,7 @@ namespace WeatherService
 	{
 		private System.Windows.Forms.Label labelTitle;
 		private System.Windows.Forms.Label labeliDebug;
-		private System.Windows.Forms.Label labeliUseHTTPS;
+		private System.Windows.Forms.Label labelAlwaysOnTop;
 		private System.Windows.Forms.Label labeliUpdFreq;
 		private System.Windows.Forms.Label labelRSSURL;
 		private System.Windows.Forms.TextBox textBoxRSSURL;
@@ -62,7 +62,7 @@ namespace WeatherService
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Config));
 			this.labelTitle = new System.Windows.Forms.Label();
 			this.labeliDebug = new System.Windows.Forms.Label();
-			this.labeliUseHTTPS = new System.Windows.Forms.Label();
+			this.labelAlwaysOnTop = new System.Windows.Forms.Label();
 			this.labeliUpdFreq = new System.Windows.Forms.Label();
 			this.labelRSSURL = new System.Windows.Forms.Label();
 			this.textBoxRSSURL = new System.Windows.Forms.TextBox();
@@ -103,14 +103,14 @@ namespace WeatherService
 			this.labeliDebug.TabIndex = 1;
 			this.labeliDebug.Text = "Enable Service Debug";
 			// 
-			// labeliUseHTTPS
+			// labelAlwaysOnTop
 			// 
-			this.labeliUseHTTPS.AutoSize = true;
-			this.labeliUseHTTPS.Location = new System.Drawing.Point(13, 188);
-			this.labeliUseHTTPS.Name = "labeliUseHTTPS";
-			this.labeliUseHTTPS.Size = new System.Drawing.Size(77, 13);
-			this.labeliUseHTTPS.TabIndex = 2;
-			this.labeliUseHTTPS.Text = "Always on Top";
+			this.labelAlwaysOnTop.AutoSize = true;
+			this.labelAlwaysOnTop.Location = new System.Drawing.Point(13, 188);
+			this.labelAlwaysOnTop.Name = "labelAlwaysOnTop";
+			this.labelAlwaysOnTop.Size = new System.Drawing.Size(77, 13);
+			this.labelAlwaysOnTop.TabIndex = 2;
+			this.labelAlwaysOnTop.Text = "Always on Top";
 			// 
 			// labeliUpdFreq
 			// 
@@ -322,7 +322,7 @@ namespace WeatherService
 			this.Controls.Add(this.textBoxRSSURL);
 			this.Controls.Add(this.labelRSSURL);
 			this.Controls.Add(this.labeliUpdFreq);
-			this.Controls.Add(this.labeliUseHTTPS);
+			this.Controls.Add(this.labelAlwaysOnTop);
 			this.Controls.Add(this.labeliDebug);
 			this.Controls.Add(this.labelTitle);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -360,8 +360,8 @@ namespace WeatherService
 			{
 				this.Opacity = 0.90;
 			}
-			textBoxConfFile.Text = MainForm.strConfFName.ToString();
-			textBoxRSSURL.Text = MainForm.strRSSURL.ToString();
+			textBoxConfFile.Text = MainForm.strConfFName;
+			textBoxRSSURL.Text = MainForm.strRSSURL;
 			comboBoxiDebug.Text = MainForm.intDebugMode.ToString();
 			comboBoxAlwaysOnTop.Text = MainForm.bOnTop.ToString();
 			textBoxiUpdFreq.Text = MainForm.iUpdFreq.ToString();
@@ -388,7 +388,7 @@ namespace WeatherService
 				// remaining fields are still processed.
 				if (strRSSURL.Length > 10)
 				{
-					MainForm.strRSSURL = strRSSURL.ToString();
+					MainForm.strRSSURL = strRSSURL;
 				}
 				else
 				{
@@ -407,11 +407,9 @@ namespace WeatherService
 				}
 				try
 				{
-					bool var = false;
-					// TryParse does not throw; unrecognized text leaves var false, so bOnTop
-					// becomes false and the warning below is not shown.
-					Boolean.TryParse(strbOnTop.ToString(), out var);
-					MainForm.bOnTop = var;
+					// TryParse does not throw; unrecognized text sets bOnTop to false, and the
+					// warning below is not shown.
+					Boolean.TryParse(strbOnTop, out MainForm.bOnTop);
 				}
 				catch (Exception e)
 				{
@@ -426,16 +424,15 @@ namespace WeatherService
 				{
 					try
 					{
-						int var = 0;
-						var = Int32.Parse(striUpdFreq.ToString());
-						if (Int32.Parse(striUpdFreq) != MainForm.iUpdFreq)
+						int iUpdFreq = Int32.Parse(striUpdFreq);
+						if (iUpdFreq != MainForm.iUpdFreq)
 						{
 							MessageBox.Show("Please save your settings and restart the application for the new settings to take effect.", 
 								"New configuration",
 								MessageBoxButtons.OK, 
 								MessageBoxIcon.Information);
 						}
-						MainForm.iUpdFreq = var;
+						MainForm.iUpdFreq = iUpdFreq;
 					}
 					catch (Exception e)
 					{
@@ -446,13 +443,11 @@ namespace WeatherService
 				// Only three-character text is considered, such as "0.5" or "1.0". Entries like
 				// "1" or "0.75" are ignored silently, and Double.Parse follows the current
 				// culture's decimal separator.
-				if (strdOpacity.ToString().Length == 3)
+				if (strdOpacity.Length == 3)
 				{
 					try
 					{
-						double var = 1.0;
-						var = Double.Parse(strdOpacity.ToString());
-						MainForm.dOpacity = var;
+						MainForm.dOpacity = Double.Parse(strdOpacity);
 					}
 					catch (Exception e)
 					{
@@ -464,7 +459,7 @@ namespace WeatherService
 				// chosen. Otherwise only the exact lowercase words are accepted.
 				if (strHideMinimized.Length > 3)
 				{
-					switch (strHideMinimized.ToString())
+					switch (strHideMinimized)
 					{
 						case "true" :
 							MainForm.bHideMinimized = true;
@@ -482,7 +477,7 @@ namespace WeatherService
 				// other than "true" or "false" warns.
 				if (strLogEvents.Length > 3)
 				{
-					switch (strLogEvents.ToString())
+					switch (strLogEvents)
 					{
 						case "true" :
 							MainForm.bLogEvents = true;
