@@ -226,18 +226,14 @@ namespace WeatherService
 							// simply ignored.
 							if (parameter.Substring(0,8) == "-config=") 
 							{
-								int strLength = parameter.Length;
-								strLength -= 8;
-
-								String strTemp = parameter;
 								// Takes everything after the prefix, so -config=my.xml gives
 								// my.xml; a path with spaces has to be quoted to arrive as one
 								// argument.
-								String strRight = strTemp.Substring(8,strLength);
+								String strRight = parameter.Substring(8);
 
 								if (intDebugMode > 0) { MessageBox.Show(strRight); }
 
-								strConfFName = strRight.ToString();
+								strConfFName = strRight;
 							}
 						}
 						catch (Exception ex)
@@ -447,7 +443,7 @@ namespace WeatherService
 				// Stores the third child of the image element, which PopulateFields later
 				// downloads as the picture; an image element with fewer than three children throws
 				// and aborts the parse.
-				drRow["w_image"] = nodeChannel["image"].ChildNodes[2].InnerText.ToString();
+				drRow["w_image"] = nodeChannel["image"].ChildNodes[2].InnerText;
 
 				dtChannelInfo.Rows.Add(drRow);
 				dtChannelInfo.AcceptChanges();
@@ -516,9 +512,8 @@ namespace WeatherService
 			Console.WriteLine("POPULATEFIELDS - CALLED");
 			try
 			{
-				// Turns the row count into text and back, so iForeCastDays equals the item count;
-				// dsWeatherData is the same object GetRss returned.
-				int.TryParse((dsWeatherData.Tables["RssItems"].Rows.Count).ToString(), out iForeCastDays);
+				// The item count; dsWeatherData is the same object GetRss returned.
+				iForeCastDays = dsWeatherData.Tables["RssItems"].Rows.Count;
 				labelForecastDays.Text = "Days in Forecast: "+iForeCastDays.ToString();
 
 				//pubDate
@@ -529,19 +524,16 @@ namespace WeatherService
 
 				strPubDate += (dsPopulate.Tables["ChannelInfo"].Rows[0]["w_pubDate"].ToString());
 				// Replaces each ' - ' with ',', for example 'A - B, C' becomes 'A,B, C'.
-				String strPubDate2 = strPubDate.Replace(" - ",",");
-
-				textBoxLocation.Text = strPubDate2; //update the textbox RE  LOCATION & PUBDATE
+				textBoxLocation.Text = strPubDate.Replace(" - ",","); //update the textbox RE  LOCATION & PUBDATE
 
 				//hyperlink; ensure length not greater than 55 as it screws up the textbox otherwise
 				if (strRSSURL.Length > 55)
 				{
 					// URLs over 55 characters become the first 54 characters plus '...', 57 in
 					// all; one of exactly 55 is shown unchanged.
-					String strHyperlink = strRSSURL.Substring(0,54)+"...";
-					linkLabelHyperlink.Text = strHyperlink.ToString();
+					linkLabelHyperlink.Text = strRSSURL.Substring(0,54)+"...";
 				} 
-				else { linkLabelHyperlink.Text = strRSSURL.ToString(); }
+				else { linkLabelHyperlink.Text = strRSSURL; }
 
 				String strTitle = (dsPopulate.Tables["RssItems"].Rows[0]["w_title"].ToString()); //All in the title!
 				String strSeps = ",:";
@@ -552,11 +544,11 @@ namespace WeatherService
 				String[] strSepsTitle = strTitle.Split(strSeps.ToCharArray());
 
 				//MIN AND MAX TEMP
-				String strMinTemp = strSepsTitle[5].ToString();
+				String strMinTemp = strSepsTitle[5];
 				// Piece 5 goes to the min box and piece 3 to the max box; a title with fewer than
 				// six pieces throws here.
 				textBoxMinTemp.Text = strMinTemp;
-				String strMaxTemp = strSepsTitle[3].ToString();
+				String strMaxTemp = strSepsTitle[3];
 				textBoxMaxTemp.Text = strMaxTemp;
 				// Rebuilt on every refresh; the outer catch resets it to the bare title.
 				notifyIconWeatherMon.Text = "@Melsalin.Net WeatherMon"
@@ -567,7 +559,7 @@ namespace WeatherService
 				textBoxLong.Text = " "+strGeoLat;
 				textBoxLat.Text = " "+strGeoLong;
 				//OVERALL WEATHER
-				String strOverall = strSepsTitle[1].ToString();
+				String strOverall = strSepsTitle[1];
 				textBoxWeatherType.Text = strOverall;
 
 				//DESCRIPTION
@@ -647,7 +639,7 @@ namespace WeatherService
 				{
 					try
 					{
-						bool bLog = WriteEvent("Updated feed from "+strRSSURL.ToString()
+						bool bLog = WriteEvent("Updated feed from "+strRSSURL
 							+Environment.NewLine
 							+Environment.NewLine
 							+"Min/Max Temp: "+textBoxMinTemp.Text+"/"+textBoxMaxTemp.Text
@@ -769,19 +761,19 @@ namespace WeatherService
 
 					//Validation Stage - Boolean
 					if (strXml_RSSURL.Length > 10 ) //Uses >> 10 << to assume it's a valid RSS URL
-					{ strRSSURL = strXml_RSSURL.ToString(); }
+					{ strRSSURL = strXml_RSSURL; }
 
 					// Accepts only one-character values, so '2' sets debug mode 2, while '10' or
 					// an empty value keeps the current mode; a single non-digit such as 'x' throws
 					// into the error branch.
-					if (int.Parse(strXml_DebugMode.Length.ToString()) > 0 & int.Parse(strXml_DebugMode.Length.ToString()) < 2)
-					{ intDebugMode = int.Parse(strXml_DebugMode.ToString()); }
+					if (strXml_DebugMode.Length > 0 & strXml_DebugMode.Length < 2)
+					{ intDebugMode = int.Parse(strXml_DebugMode); }
 
 					// Boolean.Parse accepts only true or false in any letter case; anything else
 					// throws into the error branch.
-					if (Boolean.Parse(strXml_OnTop.ToString()))
+					if (Boolean.Parse(strXml_OnTop))
 					{ 
-						bOnTop = Boolean.Parse(strXml_OnTop.ToString());
+						bOnTop = Boolean.Parse(strXml_OnTop);
 						this.TopMost = bOnTop;
 					}
 					else
@@ -793,9 +785,9 @@ namespace WeatherService
 					// Minutes. An empty value keeps the current frequency, and a positive one
 					// starts the timer unless one already runs, so a later load with a new updfreq
 					// does not change a running timer's interval.
-					if (int.Parse(strXml_UpdFreq.Length.ToString()) > 0)
+					if (strXml_UpdFreq.Length > 0)
 					{
-						iUpdFreq = int.Parse(strXml_UpdFreq.ToString());
+						iUpdFreq = int.Parse(strXml_UpdFreq);
 						if (iUpdFreq > 0)
 						{
 							if (bTimerRunning == false) { RefreshLoop(iUpdFreq); }//but only if we're not already running!
@@ -805,16 +797,16 @@ namespace WeatherService
 					// Only values one to three characters long are parsed here, such as '0.5'.
 					// '0.75' is skipped here but still applied below, and a short unparsable value
 					// like 'abc' throws into the error branch.
-					if (int.Parse(strXml_Opacity.Length.ToString()) > 0 & int.Parse(strXml_Opacity.Length.ToString()) < 4)
-					{ dOpacity = (double.Parse(strXml_Opacity.ToString())); }
+					if (strXml_Opacity.Length > 0 & strXml_Opacity.Length < 4)
+					{ dOpacity = double.Parse(strXml_Opacity); }
 
 					//Small validation - check it can convert to a string here
 					try
 					{
 						// Parses again and applies the value to the form, only writing to the
 						// console on failure, so a longer valid value still takes effect.
-						strXml_Opacity = double.Parse(strXml_Opacity.ToString()).ToString();
-						dOpacity = double.Parse(strXml_Opacity.ToString());
+						strXml_Opacity = double.Parse(strXml_Opacity).ToString();
+						dOpacity = double.Parse(strXml_Opacity);
 						Opacity = dOpacity;
 					}
 					catch(Exception ex)
@@ -876,7 +868,7 @@ namespace WeatherService
 				{
 					// Settings read before the failing one stay applied, and the logged values
 					// show that mix.
-					MessageBox.Show("Error in config file: \""+strConfFName.ToString()+"\" !","Config error",MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("Error in config file: \""+strConfFName+"\" !","Config error",MessageBoxButtons.OK, MessageBoxIcon.Error);
 					//Write some event viewer info
 					if (bLogEvents)
 					{
@@ -1392,7 +1384,7 @@ namespace WeatherService
 			fdlg.Filter = "XML Files (*.xml)|*.xml";
 			if (fdlg.ShowDialog() == DialogResult.OK)
 			{
-				strConfFName = fdlg.FileName.ToString();
+				strConfFName = fdlg.FileName;
 				loadConfig(strConfFName);
 			}
 		}
@@ -1407,7 +1399,7 @@ namespace WeatherService
 			fdlg.Filter = "XML Files (*.xml)|*.xml";
 			if (fdlg.ShowDialog() == DialogResult.OK)
 			{
-				strConfWName = fdlg.FileName.ToString();
+				strConfWName = fdlg.FileName;
 				SaveConfig(strConfWName);
 			}
 		}
@@ -1424,8 +1416,8 @@ namespace WeatherService
 
 		private void buttonConfig_Click(object sender, System.EventArgs e)
 		{
-			Form frmConfg = new Config();
-			frmConfg.Show();
+			Form frmConfig = new Config();
+			frmConfig.Show();
 		}
 
 		private void preferencesToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -655,7 +655,7 @@ namespace WeatherService
 			{ 
 				// The row count only feeds the label; the forward button bounds its index by
 				// MainForm.iForeCastDays instead.
-				Int32.TryParse(dsForeCast.Tables["RssItems"].Rows.Count.ToString(), out iForeCastDays); 
+				iForeCastDays = dsForeCast.Tables["RssItems"].Rows.Count; 
 				labelForecastDays.Text = "Days in Forecast: " + iForeCastDays.ToString(); 
 				string strTemp = dsPopulate.Tables["ChannelInfo"].Rows[0]["w_title"].ToString(); 
 				// Removes a fixed prefix from the channel title, appends the channel date after a
@@ -672,16 +672,16 @@ namespace WeatherService
 				// "Monday: sunny, Max Temp: 20, Min Temp: 10" gives [0] "Monday", [1] " sunny",
 				// [3] " 20", [5] " 10".
 				string[] strWeather = strWorking.Split(new Char [] {',',':'}); 
-				string strMin = strWeather[5].ToString(); 
+				string strMin = strWeather[5]; 
 				textBoxMinTemp.Text = strMin; 
-				string strMax = strWeather[3].ToString(); 
+				string strMax = strWeather[3]; 
 				textBoxMaxTemp.Text = strMax; 
 				// strLat receives w_geolong, which holds the item's geo:lat value.
 				string strLat = dsPopulate.Tables["RssItems"].Rows[iDate]["w_geolong"].ToString(); 
 				string strLong = dsPopulate.Tables["RssItems"].Rows[iDate]["w_geolat"].ToString(); 
 				textBoxLong.Text = " " + strLong; 
 				textBoxLat.Text = " " + strLat; 
-				string strType = strWeather[1].ToString(); 
+				string strType = strWeather[1]; 
 				textBoxWeatherType.Text = strType; 
 				 
 				string strDesc = dsPopulate.Tables["RssItems"].Rows[iDate]["w_description"].ToString(); 
