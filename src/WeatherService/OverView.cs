@@ -686,31 +686,31 @@ namespace WeatherService
 				 
 				string strDesc = dsPopulate.Tables["RssItems"].Rows[iDate]["w_description"].ToString(); 
 				strDesc = strDesc.Replace("&#xB0;", "°"); 
-				string[] strDesc1 = strDesc.Split(new Char [] {',',':'}); 
-				string strWindDir = strDesc1[5]; 
+				string[] strSepsDescription = strDesc.Split(new Char [] {',',':'}); 
+				string strWindDir = strSepsDescription[5]; 
 				textBoxWindDirection.Text = strWindDir; 
-				string strWindSpeed = strDesc1[7]; 
+				string strWindSpeed = strSepsDescription[7]; 
 				// A space goes before the last three characters, e.g. "16mph" (length 5) becomes
 				// "16 mph"; a value shorter than three characters throws.
 				strWindSpeed = strWindSpeed.Insert((strWindSpeed.Length - 3), " "); //insert space 
 				textBoxWindSpeed.Text = strWindSpeed; 
-				string strVisibility = strDesc1[9]; 
+				string strVisibility = strSepsDescription[9]; 
 				textBoxVisibility.Text = strVisibility; 
-				string strHumidity = strDesc1[13]; 
+				string strHumidity = strSepsDescription[13]; 
 				textBoxHumidity.Text = strHumidity; 
-				string strPressure = strDesc1[11]; 
+				string strPressure = strSepsDescription[11]; 
 				// A space goes before the last two characters, e.g. "1012mb" (length 6) becomes
 				// "1012 mb".
 				strPressure = strPressure.Insert((strPressure.Length - 2), " "); //insert space 
 				textBoxPressure.Text = strPressure; 
 				// Splitting on ':' cut the time in two, so the pieces are rejoined; e.g. " 06" and
 				// "45am" give " 06:45am", and the insert at index 6 makes " 06:45 am".
-				string strSunri = strDesc1[15] + ":" + strDesc1[16]; 
-				strSunri = strSunri.Insert(6," "); //insert space 
-				textBoxSunrise.Text = strSunri; 
-				string strSunse = strDesc1[18]+ ":" + strDesc1[19]; 
-				strSunse = strSunse.Insert(6," "); //insert space 
-				textBoxSunset.Text = strSunse; 
+				string strSunRise = strSepsDescription[15] + ":" + strSepsDescription[16]; 
+				strSunRise = strSunRise.Insert(6," "); //insert space 
+				textBoxSunrise.Text = strSunRise; 
+				string strSunset = strSepsDescription[18]+ ":" + strSepsDescription[19]; 
+				strSunset = strSunset.Insert(6," "); //insert space 
+				textBoxSunset.Text = strSunset; 
 				string strFDate = strWeather[0]; 
 				textBoxForeDate.Text = strFDate; 
 			} 
