@@ -7,7 +7,7 @@ using WeatherService;
 namespace WeatherMon.Tests
 {
 	[TestFixture]
-	public class JobTests
+	public class MainFormTests
 	{
 		MainForm form;
 
