@@ -931,9 +931,6 @@ namespace WeatherService
 			try
 			{
 				//Create the XML doc
-				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.CreateXmlDeclaration("1.0", "utf-8", "yes");
-
 				// XmlTextWriter creates or overwrites the file as soon as it is constructed.
 				XmlTextWriter xmlCustomConfig = new XmlTextWriter(strWriteFileName,System.Text.Encoding.UTF8);
 				// true adds standalone="yes" to the declaration.
